@@ -17,6 +17,12 @@ public partial class RoomGenerator : MonoBehaviour
     }
 
 	public Vector3 floorPos = new Vector3(0.0f, 0.0f, 5.5f);
+	public GameObject[] arrayLayouts;
+	public GameObject[] arrayFloors;
+	public GameObject[] arrayFurniture;
+	public GameObject[] arrayFurniturePositions = new GameObject[4];
+	public Material[] arrayWallMaterials;
+	int randomNumber;
 
 
 	void Update()
