@@ -44,8 +44,7 @@ public partial class RoomGenerator : MonoBehaviour
 		// Setting color on a shared material recolours every wall using it.
 		for(int i = 0; i < arrayWallMaterials.Length; i++)
 		{
-			Color randColor = new Color(Random.value, Random.value, Random.value, 1.0f);
-			arrayWallMaterials[i].color = randColor;
+			arrayWallMaterials[i].color = new Color(Random.value, Random.value, Random.value, 1.0f);
 		}
 	}
 
